@@ -4,7 +4,7 @@ using System.Drawing.Imaging;
 
 namespace MTInterfaceDotNet
 {
-    public partial class Camera : HandleWrapper
+    public unsafe partial class Camera : HandleWrapper
     {
         /// <summary>
         /// Wraps a native camera handle obtained elsewhere; ownsHandle decides whether disposing
@@ -166,9 +166,8 @@ namespace MTInterfaceDotNet
         }
         public void HDRAdjustLightCoolnessFromColorVector(Vector v1, int ColorProfile, int LightIndex)
         {
-            // The native return code is not checked here, so a failure does not throw, unlike
-            // AdjustLightCoolnessFromColorVector.
-            MTModule.Camera_HDRLightCoolnessAdjustFromColorVector(Handle, v1.Handle, ColorProfile, LightIndex);
+            if (MTModule.Camera_HDRLightCoolnessAdjustFromColorVector(Handle, v1.Handle, ColorProfile, LightIndex) != mtCompletionCode.OK)
+                throw MTException.CreateException();
         }
         public bool HdrEnabled   // set-only property
         {
@@ -315,7 +314,7 @@ namespace MTInterfaceDotNet
             int retVal;
             try
             {
-                retVal = MTModule.Camera_UpdateCalibrationFile(
+                retVal = (int)MTModule.Camera_UpdateCalibrationFile(
                     Handle,
                      LX,
                      LY,
@@ -357,15 +356,14 @@ namespace MTInterfaceDotNet
             int retVal;
             try
             {
-                // MY is not forwarded; the native call receives MX then MZ.
-                retVal = MTModule.Camera_UpdateCalibrationFile3(
+                retVal = (int)MTModule.Camera_UpdateCalibrationFile3(
                     Handle,
                      LX,
                      LY,
                      RX,
                      RY,
                      MX,
-                     MZ,
+                     MY,
                      STD,
                      Gap,
                      NewDateP,

@@ -412,7 +412,7 @@ namespace MTInterfaceDotNet
 	/// Wraps a native collection of facets, together with a native buffer that is freed when the
 	/// list is disposed.
 	/// </summary>
-	public class FacetList : IDisposable
+	public class FacetList : System.Collections.Generic.List<Facet>, IDisposable
 	{
 		private System.Collections.Generic.IList<Facet> list;
 
@@ -433,6 +433,8 @@ namespace MTInterfaceDotNet
 			// it.
 			this.count = collection.Count;
 			this.ownsHandle = false;
+			for (int i = 0; i < this.count; i++)
+				this.Add(new Facet(collection.ItemHandle(i), false));
 		}
 
 		public FacetList(Collection collection, [MarshalAs(UnmanagedType.U1)] bool ownsHandle)
@@ -440,6 +442,8 @@ namespace MTInterfaceDotNet
 			this.collection = collection;
 			this.count = collection.Count;
 			this.ownsHandle = ownsHandle;
+			for (int i = 0; i < this.count; i++)
+				this.Add(new Facet(collection.ItemHandle(i), ownsHandle));
 		}
 		
 		private unsafe void Release()
@@ -483,6 +487,62 @@ namespace MTInterfaceDotNet
 			this.Dispose(true);
 			// The native buffer has already been freed, so finalization is suppressed to keep it
 			// from being released a second time.
+			GC.SuppressFinalize(this);
+		}
+	}
+	/// <summary>
+	/// The XPoints of a native collection, which the list does not own.
+	/// </summary>
+	public class XPointList : System.Collections.Generic.List<XPoint>, IDisposable
+	{
+		private Collection collection;
+
+		public XPointList(Collection collection)
+		{
+			this.collection = collection;
+			for (int i = 0; i < collection.Count; i++)
+				this.Add(new XPoint(collection.ItemHandle(i), false));
+		}
+
+		public void Dispose()
+		{
+			this.collection = null;
+			GC.SuppressFinalize(this);
+		}
+	}
+	/// <summary>
+	/// A native array of the vectors' handles, as Marker.Identify hands them on; the array is freed
+	/// when the list is disposed.
+	/// </summary>
+	public class VectorList : IDisposable
+	{
+		private unsafe long* allocPtr;
+
+		public unsafe VectorList(System.Collections.Generic.IList<Vector> vectors)
+		{
+			this.allocPtr = (long*)Module1.AllocateMemory((ulong)(vectors.Count * sizeof(long)));
+			for (int i = 0; i < vectors.Count; i++)
+				this.allocPtr[i] = vectors[i].Handle;
+		}
+
+		public static unsafe explicit operator long*(VectorList vectorList)
+		{
+			return vectorList.allocPtr;
+		}
+
+		private unsafe void FreeBuffer()
+		{
+			long* ptr = this.allocPtr;
+			if (ptr != null)
+			{
+				Module1.ReleaseBuffer((void*)ptr);
+			}
+			this.allocPtr = null;
+		}
+
+		public void Dispose()
+		{
+			this.FreeBuffer();
 			GC.SuppressFinalize(this);
 		}
 	}

@@ -4,7 +4,7 @@ namespace MTInterfaceDotNet
     /// Managed owner of a native persistence handle; Vector and Xform3D pass its Handle to their
     /// Store and Restore calls, so it must stay undisposed while they run.
     /// </summary>
-    public class Persistence : HandleWrapper
+    public unsafe class Persistence : HandleWrapper
     {
         /// <summary>
         /// Wraps an existing native handle; ownsHandle decides whether disposing this object

@@ -6,7 +6,7 @@ namespace MTInterfaceDotNet
     /// Managed owner of a native vector handle; every operation forwards to the native library and
     /// throws on a non-OK code.
     /// </summary>
-    public class Vector : HandleWrapper, ICloneable
+    public unsafe class Vector : HandleWrapper, ICloneable
     {
         /// <summary>
         /// Copy constructor used by Clone; the native side allocates a separate vector from source,

@@ -2,7 +2,7 @@ using System;
 
 namespace MTInterfaceDotNet
 {
-    public partial class Xform3D : HandleWrapper, ICloneable
+    public unsafe partial class Xform3D : HandleWrapper, ICloneable
     {
         /// <summary>
         /// Copy constructor behind Clone; the new object owns a fresh native handle made from
