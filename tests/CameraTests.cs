@@ -57,7 +57,7 @@ public class CameraTests
         Fails(CompletionCodes.InvalidParameter, "negative", () => camera.TransmitSignal(true, -1, 2));
         var disposed = new Vector();
         disposed.Dispose();
-        Fails(CompletionCodes.InvalidHandle, "vector_t", () => camera.AdjustLightCoolnessFromColorVector(disposed, 0));
+        Fails(CompletionCodes.InvalidHandle, "not a live Vector", () => camera.AdjustLightCoolnessFromColorVector(disposed, 0));
     }
 
     private static int Grey(Bitmap image, int x, int y)

@@ -114,7 +114,7 @@ static int coolness_from_vector(int64_t vector, int profile, double *coolness, c
 {
     vector_t *v = handle_get(vector, K_VECTOR);
     if (!v)
-        return fail(MT_INVALID_HANDLE, func, "handle %lld is not a live vector_t", (long long)vector);
+        return invalid_handle(func, vector, K_VECTOR);
     if (profile < 0)
         return fail(MT_INVALID_PARAMETER, func, "colour profile %d is below 0", profile);
     double d[3], length;
@@ -193,7 +193,7 @@ EXPORT void RaySet(int64_t h, int64_t ray)
 {
     camera_t *c = handle_get(h, K_CAMERA);
     if (!c)
-        fail(MT_INVALID_HANDLE, __func__, "handle %lld is not a live camera_t", (long long)h);
+        invalid_handle(__func__, h, K_CAMERA);
     else
         c->ray = ray;
 }
@@ -235,7 +235,7 @@ EXPORT int Camera_LastFrameThermalHazard(int64_t h)
 {
     camera_t *c = handle_get(h, K_CAMERA);
     if (!c)
-        return fail(MT_INVALID_HANDLE, __func__, "handle %lld is not a live camera_t", (long long)h), 0;
+        return invalid_handle(__func__, h, K_CAMERA), 0;
     return c->hazard;
 }
 

@@ -81,6 +81,13 @@ int fail(int code, const char *func, const char *fmt, ...)
     return code;
 }
 
+int invalid_handle(const char *func, int64_t h, int kind)
+{
+    static const char *const names[] = { "", "Camera", "Collection", "Facet", "Marker", "XPoint", "Persistence",
+                                         "Vector", "Xform3D" };
+    return fail(MT_INVALID_HANDLE, func, "handle %lld is not a live %s", (long long)h, names[kind]);
+}
+
 EXPORT int MTLastError(void)
 {
     return last_error;
@@ -111,9 +118,7 @@ EXPORT void ReleaseBuffer(void *p)
 
 EXPORT int64_t Collection_New(void)
 {
-    collection_t *c = calloc(1, sizeof *c);
-    c->kind = K_COLLECTION;
-    return handle_new(c);
+    return new_object(K_COLLECTION, sizeof(collection_t));
 }
 
 void collection_add(int64_t collection, int64_t item)
@@ -134,7 +139,7 @@ EXPORT int Collection_Count(int64_t h)
 {
     collection_t *c = handle_get(h, K_COLLECTION);
     if (!c)
-        return fail(MT_INVALID_HANDLE, __func__, "handle %lld is not a live collection_t", (long long)h), 0;
+        return invalid_handle(__func__, h, K_COLLECTION), 0;
     return c->n;
 }
 
@@ -142,23 +147,40 @@ EXPORT int64_t Collection_Int(int64_t h, int index)
 {
     collection_t *c = handle_get(h, K_COLLECTION);
     if (!c)
-        return fail(MT_INVALID_HANDLE, __func__, "handle %lld is not a live collection_t", (long long)h), 0;
+        return invalid_handle(__func__, h, K_COLLECTION), 0;
     if (index < 0 || index >= c->n)
         return fail(MT_INVALID_PARAMETER, __func__, "index %d is outside 0..%d", index, c->n - 1), 0;
     return c->items[index];
 }
 
-static int64_t new_object(int kind, size_t size)
+int64_t new_object(int kind, size_t size)
 {
     int *obj = calloc(1, size);
     *obj = kind;
     return handle_new(obj);
 }
 
-static int free_object(int64_t h, int kind, const char *func)
+int64_t copy_object(int64_t source, int kind, size_t size, const char *func)
+{
+    void *src = handle_get(source, kind);
+    if (!src)
+        return invalid_handle(func, source, kind), 0;
+    return handle_new(memcpy(malloc(size), src, size));
+}
+
+int copy_state(int64_t h, int64_t source, int kind, size_t size, const char *func)
+{
+    void *obj = handle_get(h, kind), *src = handle_get(source, kind);
+    if (!obj || !src)
+        return invalid_handle(func, obj ? source : h, kind);
+    memcpy(obj, src, size);
+    return MT_OK;
+}
+
+int free_object(int64_t h, int kind, const char *func)
 {
     if (!handle_get(h, kind))
-        return fail(MT_INVALID_HANDLE, func, "handle %lld is not a live object of this kind", (long long)h);
+        return invalid_handle(func, h, kind);
     handle_free(h);
     return MT_OK;
 }
@@ -320,9 +342,8 @@ EXPORT int Persistence_Free(int64_t h)
 
 static int set_text(int64_t h, char **field, const char *value, const char *func)
 {
-    persistence_t *p = handle_get(h, K_PERSISTENCE);
-    if (!p)
-        return fail(MT_INVALID_HANDLE, func, "handle %lld is not a live persistence_t", (long long)h);
+    if (!handle_get(h, K_PERSISTENCE))
+        return invalid_handle(func, h, K_PERSISTENCE);
     if (!value)
         return fail(MT_NULL_POINTER, func, "value is null");
     free(*field);
@@ -346,7 +367,7 @@ const char *persistence_path(int64_t h, const char *func, int *code)
 {
     persistence_t *p = handle_get(h, K_PERSISTENCE);
     if (!p)
-        *code = fail(MT_INVALID_HANDLE, func, "handle %lld is not a live persistence_t", (long long)h);
+        *code = invalid_handle(func, h, K_PERSISTENCE);
     else if (!p->path)
         *code = fail(MT_FILE_ERROR, func, "the persistence has no path");
     return p ? p->path : NULL;

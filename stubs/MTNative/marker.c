@@ -46,9 +46,7 @@ EXPORT int64_t Marker_New(void)
 
 static int64_t copy_facet(int64_t h)
 {
-    facet_t *f = malloc(sizeof *f);
-    *f = *(facet_t *)handle_get(h, K_FACET);
-    return handle_new(f);
+    return copy_object(h, K_FACET, sizeof(facet_t), __func__);
 }
 
 static void free_template(marker_t *m)
@@ -82,7 +80,7 @@ EXPORT int64_t Marker_NewAs(int64_t source)
 {
     marker_t *src = handle_get(source, K_MARKER);
     if (!src)
-        return fail(MT_INVALID_HANDLE, __func__, "handle %lld is not a live marker_t", (long long)source), 0;
+        return invalid_handle(__func__, source, K_MARKER), 0;
     marker_t *m = malloc(sizeof *m);
     *m = *src;
     m->name = strdup(src->name);
@@ -346,7 +344,7 @@ EXPORT int Marker_Identify(int64_t h, int64_t camera, const int64_t *vectors, in
         if (!v) {
             free(d);
             free(used);
-            return fail(MT_INVALID_HANDLE, __func__, "vector %d (handle %lld) is not a live vector_t", i, (long long)vectors[i]);
+            return invalid_handle(__func__, vectors[i], K_VECTOR);
         }
         direction(v->end, d[i]);
     }
@@ -382,7 +380,7 @@ EXPORT int Marker_IdentifiedFacetsGet(int64_t h, int64_t camera, bool copy, int6
     GET(m, marker_t, K_MARKER, h);
     GET(out, collection_t, K_COLLECTION, collection);
     if (camera && !handle_get(camera, K_CAMERA))
-        return fail(MT_INVALID_HANDLE, __func__, "handle %lld is not a live camera", (long long)camera);
+        return invalid_handle(__func__, camera, K_CAMERA);
     for (int i = 0; i < m->nidentified; i++) {
         if (camera && m->identified[i].camera != camera)
             continue;

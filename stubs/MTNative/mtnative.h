@@ -23,11 +23,19 @@ void handle_free(int64_t h);
 
 /* Records a failure (code and "function: cause") as the last error and returns the code. */
 int fail(int code, const char *func, const char *fmt, ...);
+/* Records InvalidHandle for a handle that is not a live object of that kind. */
+int invalid_handle(const char *func, int64_t h, int kind);
+
+/* New, copied and freed objects of one kind; a copy of a handle that is not live is 0. */
+int64_t new_object(int kind, size_t size);
+int64_t copy_object(int64_t source, int kind, size_t size, const char *func);
+int copy_state(int64_t h, int64_t source, int kind, size_t size, const char *func);
+int free_object(int64_t h, int kind, const char *func);
 
 /* Looks up handle h as an object of the given kind into var, or returns InvalidHandle. */
 #define GET(var, type, kind, h) \
     type *var = handle_get(h, kind); \
-    if (!var) return fail(MT_INVALID_HANDLE, __func__, "handle %lld is not a live " #type, (long long)(h))
+    if (!var) return invalid_handle(__func__, h, kind)
 #define NOT_NULL(p) \
     if (!(p)) return fail(MT_NULL_POINTER, __func__, #p " is null")
 #define CHECK(cond, ...) \

@@ -30,29 +30,12 @@ EXPORT int64_t Xform3D_New(void)
     return handle_new(x);
 }
 
-EXPORT int64_t Xform3D_NewAs(int64_t source)
-{
-    xform_t *src = handle_get(source, K_XFORM);
-    if (!src)
-        return fail(MT_INVALID_HANDLE, __func__, "handle %lld is not a live xform_t", (long long)source), 0;
-    xform_t *x = malloc(sizeof *x);
-    *x = *src;
-    return handle_new(x);
-}
-
-EXPORT int Xform3D_Free(int64_t h)
-{
-    GET(x, xform_t, K_XFORM, h);
-    handle_free(h);
-    return MT_OK;
-}
+EXPORT int64_t Xform3D_NewAs(int64_t source) { return copy_object(source, K_XFORM, sizeof(xform_t), __func__); }
+EXPORT int Xform3D_Free(int64_t h) { return free_object(h, K_XFORM, __func__); }
 
 EXPORT int Xform3D_SetStateAs(int64_t h, int64_t source)
 {
-    GET(x, xform_t, K_XFORM, h);
-    GET(src, xform_t, K_XFORM, source);
-    *x = *src;
-    return MT_OK;
+    return copy_state(h, source, K_XFORM, sizeof(xform_t), __func__);
 }
 
 EXPORT int Xform3D_RotAnglesRadsSet(int64_t h, double ax, double ay, double az)
@@ -325,36 +308,13 @@ int ends_restore(const ini_t *ini, const char *section, double end[2][3])
     return 0;
 }
 
-EXPORT int64_t Vector_New(void)
-{
-    vector_t *v = calloc(1, sizeof *v);
-    v->kind = K_VECTOR;
-    return handle_new(v);
-}
-
-EXPORT int64_t Vector_NewAs(int64_t source)
-{
-    vector_t *src = handle_get(source, K_VECTOR);
-    if (!src)
-        return fail(MT_INVALID_HANDLE, __func__, "handle %lld is not a live vector_t", (long long)source), 0;
-    vector_t *v = malloc(sizeof *v);
-    *v = *src;
-    return handle_new(v);
-}
-
-EXPORT int Vector_Free(int64_t h)
-{
-    GET(v, vector_t, K_VECTOR, h);
-    handle_free(h);
-    return MT_OK;
-}
+EXPORT int64_t Vector_New(void) { return new_object(K_VECTOR, sizeof(vector_t)); }
+EXPORT int64_t Vector_NewAs(int64_t source) { return copy_object(source, K_VECTOR, sizeof(vector_t), __func__); }
+EXPORT int Vector_Free(int64_t h) { return free_object(h, K_VECTOR, __func__); }
 
 EXPORT int Vector_SetStateAs(int64_t h, int64_t source)
 {
-    GET(v, vector_t, K_VECTOR, h);
-    GET(src, vector_t, K_VECTOR, source);
-    *v = *src;
-    return MT_OK;
+    return copy_state(h, source, K_VECTOR, sizeof(vector_t), __func__);
 }
 
 EXPORT int Vector_Xform(int64_t h, int64_t xform)
