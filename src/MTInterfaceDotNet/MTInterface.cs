@@ -434,7 +434,9 @@ namespace MTInterfaceDotNet
 			this.count = collection.Count;
 			this.ownsHandle = false;
 			for (int i = 0; i < this.count; i++)
+			{
 				this.Add(new Facet(collection.ItemHandle(i), false));
+			}
 		}
 
 		public FacetList(Collection collection, [MarshalAs(UnmanagedType.U1)] bool ownsHandle)
@@ -443,7 +445,9 @@ namespace MTInterfaceDotNet
 			this.count = collection.Count;
 			this.ownsHandle = ownsHandle;
 			for (int i = 0; i < this.count; i++)
+			{
 				this.Add(new Facet(collection.ItemHandle(i), ownsHandle));
+			}
 		}
 		
 		private unsafe void Release()
@@ -501,7 +505,9 @@ namespace MTInterfaceDotNet
 		{
 			this.collection = collection;
 			for (int i = 0; i < collection.Count; i++)
+			{
 				this.Add(new XPoint(collection.ItemHandle(i), false));
+			}
 		}
 
 		public void Dispose()
@@ -522,7 +528,9 @@ namespace MTInterfaceDotNet
 		{
 			this.allocPtr = (long*)Module1.AllocateMemory((ulong)(vectors.Count * sizeof(long)));
 			for (int i = 0; i < vectors.Count; i++)
+			{
 				this.allocPtr[i] = vectors[i].Handle;
+			}
 		}
 
 		public static unsafe explicit operator long*(VectorList vectorList)
