@@ -512,7 +512,10 @@ namespace MTInterfaceDotNet
                 NewImage.UnlockBits(NewImageData);
 
                 if (returnStatus != mtCompletionCode.OK)
+                {
+                    NewImage.Dispose();
                     throw MTException.CreateException();
+                }
                 // Called only after a successful fill; on failure the exception is thrown first.
                 CorrectBitmap(NewImage);
                 return NewImage;
@@ -534,7 +537,10 @@ namespace MTInterfaceDotNet
                 NewImage.UnlockBits(NewImageData);
 
                 if (returnStatus != mtCompletionCode.OK)
+                {
+                    NewImage.Dispose();
                     throw MTException.CreateException();
+                }
                 CorrectBitmap24Bit(NewImage);
                 return NewImage;
             }
