@@ -17,13 +17,9 @@ namespace MTInterfaceDotNet
         /// <summary>
         /// Reads the last error before any other native call can overwrite it.
         /// </summary>
-        internal static unsafe MTException CreateException()
+        internal static MTException CreateException()
         {
-            int code = (int)MTModule.MTLastError();
-            using (AnsiString text = new AnsiString(MTModule.MTLastErrorString()))
-            {
-                return new MTException(code, text);
-            }
+            return new MTException(MT.LastError, MT.LastErrorString);
         }
     }
 }
