@@ -8,17 +8,17 @@ namespace MTInterfaceDotNet
 		internal Marker(long handle, [MarshalAs(UnmanagedType.U1)] bool ownsHandle)
 			: base(ownsHandle)
 		{
-			// The flag stays false if assigning the handle throws, so the finally block disposes
+			// The ok flag stays false if assigning the handle throws, so the finally block disposes
 			// the base wrapper instead of leaking a half-built object.
-			bool flag = false;
+			bool ok = false;
 			try
 			{
 				this.Handle = handle;
-				flag = true;
+				ok = true;
 			}
 			finally
 			{
-				if (!flag)
+				if (!ok)
 				{
 					base.Dispose(true);
 				}
@@ -28,7 +28,7 @@ namespace MTInterfaceDotNet
 		public Marker(Marker source)
 			: base(true)
 		{
-			bool flag = false;
+			bool ok = false;
 			try
 			{
 				// Asks the native library for a new marker modelled on the source handle; a zero
@@ -40,11 +40,11 @@ namespace MTInterfaceDotNet
 					// before any other native call can overwrite that error.
 					throw MTException.CreateException();
 				}
-				flag = true;
+				ok = true;
 			}
 			finally
 			{
-				if (!flag)
+				if (!ok)
 				{
 					// Reached only when the handle was zero or the native call threw, so ownership
 					// of any partial state is released here.
@@ -60,7 +60,7 @@ namespace MTInterfaceDotNet
 		public Marker([MarshalAs(UnmanagedType.U1)] bool ownshandle)
 			: base(ownshandle)
 		{
-			bool flag = false;
+			bool ok = false;
 			try
 			{
 				this.Handle = Module1.Marker_New();
@@ -68,11 +68,11 @@ namespace MTInterfaceDotNet
 				{
 					throw MTException.CreateException();
 				}
-				flag = true;
+				ok = true;
 			}
 			finally
 			{
-				if (!flag)
+				if (!ok)
 				{
 					base.Dispose(true);
 				}
@@ -85,7 +85,7 @@ namespace MTInterfaceDotNet
 		public Marker()
 			: base(true)
 		{
-			bool flag = false;
+			bool ok = false;
 			try
 			{
 				this.Handle = Module1.Marker_New();
@@ -93,11 +93,11 @@ namespace MTInterfaceDotNet
 				{
 					throw MTException.CreateException();
 				}
-				flag = true;
+				ok = true;
 			}
 			finally
 			{
-				if (!flag)
+				if (!ok)
 				{
 					base.Dispose(true);
 				}
@@ -118,7 +118,7 @@ namespace MTInterfaceDotNet
 				// The native getter writes into the handle of this new transform, so the transform
 				// must exist before the call.
 				Xform3D xform3D = new Xform3D();
-				if (Module1.Marker_Tooltip2MarkerXfGet(this.Handle, xform3D.Handle) != 0)
+				if (Module1.Marker_Tooltip2MarkerXfGet(this.Handle, xform3D.Handle) != mtCompletionCode.OK)
 				{
 					throw MTException.CreateException();
 				}
@@ -126,7 +126,7 @@ namespace MTInterfaceDotNet
 			}
 			set
 			{
-				if (Module1.Marker_Tooltip2MarkerXfSet(this.Handle, value.Handle) != 0)
+				if (Module1.Marker_Tooltip2MarkerXfSet(this.Handle, value.Handle) != mtCompletionCode.OK)
 				{
 					throw MTException.CreateException();
 				}
@@ -137,7 +137,7 @@ namespace MTInterfaceDotNet
 		{
 			set
 			{
-				if (Module1.Marker_ExtrapolatedFramesSet(this.Handle, value) != 0)
+				if (Module1.Marker_ExtrapolatedFramesSet(this.Handle, value) != mtCompletionCode.OK)
 				{
 					throw MTException.CreateException();
 				}
@@ -148,7 +148,7 @@ namespace MTInterfaceDotNet
 		{
 			set
 			{
-				if (Module1.Marker_ReferenceMarkerHandleSet(this.Handle, value.Handle) != 0)
+				if (Module1.Marker_ReferenceMarkerHandleSet(this.Handle, value.Handle) != mtCompletionCode.OK)
 				{
 					throw MTException.CreateException();
 				}
@@ -159,7 +159,7 @@ namespace MTInterfaceDotNet
 		{
 			set
 			{
-				if (Module1.Marker_ReferenceMarkerHandleSet(this.Handle, value.Handle) != 0)
+				if (Module1.Marker_ReferenceMarkerHandleSet(this.Handle, value.Handle) != mtCompletionCode.OK)
 				{
 					throw MTException.CreateException();
 				}
@@ -182,12 +182,12 @@ namespace MTInterfaceDotNet
 			{
 				// Every native call in this class returns zero on success; any other value is
 				// turned into an exception.
-				if (Module1.Marker_IdentifiedFacetsGet(this.Handle, 0L, copy, collection.Handle) != 0)
+				if (Module1.Marker_IdentifiedFacetsGet(this.Handle, 0L, copy, collection.Handle) != mtCompletionCode.OK)
 				{
 					throw MTException.CreateException();
 				}
 			}
-			else if (Module1.Marker_IdentifiedFacetsGet(this.Handle, camera.Handle, copy, collection.Handle) != 0)
+			else if (Module1.Marker_IdentifiedFacetsGet(this.Handle, camera.Handle, copy, collection.Handle) != mtCompletionCode.OK)
 			{
 				throw MTException.CreateException();
 			}
@@ -207,8 +207,7 @@ namespace MTInterfaceDotNet
 				// native side must not keep the pointer after the call returns.
 				using (AnsiString ansiString = new AnsiString(value))
 				{
-					int num = ((Module1.Marker_NameSet(this.Handle, (sbyte*)ansiString) == 0) ? 0 : 1);
-					if (num != 0)
+					if (Module1.Marker_NameSet(this.Handle, ansiString) != mtCompletionCode.OK)
 					{
 						throw MTException.CreateException();
 					}
@@ -220,7 +219,7 @@ namespace MTInterfaceDotNet
 		{
 			set
 			{
-				if (Module1.Marker_JitterFilterCoefficientSet(this.Handle, value) != 0)
+				if (Module1.Marker_JitterFilterCoefficientSet(this.Handle, value) != mtCompletionCode.OK)
 				{
 					throw MTException.CreateException();
 				}
@@ -231,7 +230,7 @@ namespace MTInterfaceDotNet
 		{
 			set
 			{
-				if (Module1.Marker_AngularJitterFilterCoefficientSet(this.Handle, value) != 0)
+				if (Module1.Marker_AngularJitterFilterCoefficientSet(this.Handle, value) != mtCompletionCode.OK)
 				{
 					throw MTException.CreateException();
 				}
@@ -243,7 +242,7 @@ namespace MTInterfaceDotNet
 		/// </summary>
 		public void AddTemplateFacet(Facet facet, Xform3D xFormTo0th)
 		{
-			if (Module1.Marker_AddTemplateFacet(this.Handle, facet.Handle, xFormTo0th.Handle) != 0)
+			if (Module1.Marker_AddTemplateFacet(this.Handle, facet.Handle, xFormTo0th.Handle) != mtCompletionCode.OK)
 			{
 				throw MTException.CreateException();
 			}
@@ -251,7 +250,7 @@ namespace MTInterfaceDotNet
 
 		public void RemoveTemplateFacet(Facet facet)
 		{
-			if (Module1.Marker_RemoveTemplateFacet(this.Handle, facet.Handle) != 0)
+			if (Module1.Marker_RemoveTemplateFacet(this.Handle, facet.Handle) != mtCompletionCode.OK)
 			{
 				throw MTException.CreateException();
 			}
@@ -260,7 +259,7 @@ namespace MTInterfaceDotNet
 		public System.Collections.Generic.IList<XPoint> DetectedSliderControlledXpointsGet()
 		{
 			Collection collection = new Collection();
-			if (Module1.Marker_DetectedSliderControlledXpointsGet(this.Handle, collection.Handle) != 0)
+			if (Module1.Marker_DetectedSliderControlledXpointsGet(this.Handle, collection.Handle) != mtCompletionCode.OK)
 			{
 				throw MTException.CreateException();
 			}
@@ -274,7 +273,7 @@ namespace MTInterfaceDotNet
 		{
 			set
 			{
-				if (Module1.Marker_SliderControlledXpointsCountSet(this.Handle, value) != 0)
+				if (Module1.Marker_SliderControlledXpointsCountSet(this.Handle, value) != mtCompletionCode.OK)
 				{
 					throw MTException.CreateException();
 				}
@@ -288,7 +287,7 @@ namespace MTInterfaceDotNet
 		public Xform3D SliderControlledTooltip2MarkerXfGet(int SliderXPointId)
 		{
 			Xform3D xform3D = new Xform3D();
-			if (Module1.Marker_SliderControlledTooltip2MarkerXfGet(this.Handle, SliderXPointId, xform3D.Handle) != 0)
+			if (Module1.Marker_SliderControlledTooltip2MarkerXfGet(this.Handle, SliderXPointId, xform3D.Handle) != mtCompletionCode.OK)
 			{
 				throw MTException.CreateException();
 			}
@@ -297,7 +296,7 @@ namespace MTInterfaceDotNet
 
 		public void AddTemplateSliderControlledXpoint(int SliderXPointId, XPoint xpoint)
 		{
-			if (Module1.Marker_AddTemplateSliderControlledXpoint(this.Handle, SliderXPointId, xpoint.Handle) != 0)
+			if (Module1.Marker_AddTemplateSliderControlledXpoint(this.Handle, SliderXPointId, xpoint.Handle) != mtCompletionCode.OK)
 			{
 				throw MTException.CreateException();
 			}
@@ -305,7 +304,7 @@ namespace MTInterfaceDotNet
 
 		public void RemoveTemplateSliderControlledXpoint(int SliderXPointId, XPoint xpoint)
 		{
-			if (Module1.Marker_RemoveTemplateSliderControlledXpoint(this.Handle, SliderXPointId, xpoint.Handle) != 0)
+			if (Module1.Marker_RemoveTemplateSliderControlledXpoint(this.Handle, SliderXPointId, xpoint.Handle) != mtCompletionCode.OK)
 			{
 				throw MTException.CreateException();
 			}
@@ -313,7 +312,7 @@ namespace MTInterfaceDotNet
 
 		public void AddTemplateSliderControlledTooltip2MarkerXf(int SliderXPointId, Xform3D xform)
 		{
-			if (Module1.Marker_AddTemplateSliderControlledTooltip2markerXf(this.Handle, SliderXPointId, xform.Handle) != 0)
+			if (Module1.Marker_AddTemplateSliderControlledTooltip2markerXf(this.Handle, SliderXPointId, xform.Handle) != mtCompletionCode.OK)
 			{
 				throw MTException.CreateException();
 			}
@@ -324,7 +323,7 @@ namespace MTInterfaceDotNet
 			[param: MarshalAs(UnmanagedType.U1)]
 			set
 			{
-				if (Module1.Marker_MarkerSliderControlledSet(this.Handle, value) != 0)
+				if (Module1.Marker_MarkerSliderControlledSet(this.Handle, value) != mtCompletionCode.OK)
 				{
 					throw MTException.CreateException();
 				}
@@ -333,7 +332,7 @@ namespace MTInterfaceDotNet
 
 		public void RemoveTemplateSliderControlledTooltip2MarkerXf(int SliderXPointId, Xform3D xform)
 		{
-			if (Module1.Marker_RemoveTemplateSliderControlledTooltip2markerXf(this.Handle, SliderXPointId, xform.Handle) != 0)
+			if (Module1.Marker_RemoveTemplateSliderControlledTooltip2markerXf(this.Handle, SliderXPointId, xform.Handle) != mtCompletionCode.OK)
 			{
 				throw MTException.CreateException();
 			}
@@ -341,7 +340,7 @@ namespace MTInterfaceDotNet
 		
 		public void ResetIdentifiedFacets(Camera camera)
 		{
-			if (Module1.Marker_ResetIdentifiedFacets(this.Handle, camera.Handle) != 0)
+			if (Module1.Marker_ResetIdentifiedFacets(this.Handle, camera.Handle) != mtCompletionCode.OK)
 			{
 				throw MTException.CreateException();
 			}
@@ -354,8 +353,7 @@ namespace MTInterfaceDotNet
 			// count passed alongside is taken from the same input list.
 			using (VectorList vectorList = new VectorList(vectors))
 			{
-				int num = ((Module1.Marker_Identify(this.Handle, camera.Handle, (long*)vectorList, vectors.Count, collection.Handle) == 0) ? 0 : 1);
-				if (num != 0)
+				if (Module1.Marker_Identify(this.Handle, camera.Handle, (long*)vectorList, vectors.Count, collection.Handle) != mtCompletionCode.OK)
 				{
 					throw MTException.CreateException();
 				}
@@ -383,8 +381,7 @@ namespace MTInterfaceDotNet
 		{
 			using (AnsiString ansiString = new AnsiString(sectionPrefix))
 			{
-				int num = ((Module1.Marker_StoreTemplate(this.Handle, pers.Handle, (sbyte*)ansiString) == 0) ? 0 : 1);
-				if (num != 0)
+				if (Module1.Marker_StoreTemplate(this.Handle, pers.Handle, ansiString) != mtCompletionCode.OK)
 				{
 					throw MTException.CreateException();
 				}
@@ -395,8 +392,7 @@ namespace MTInterfaceDotNet
 		{
 			using (AnsiString ansiString = new AnsiString(sectionPrefix))
 			{
-				int num = ((Module1.Marker_RestoreTemplate(this.Handle, pers.Handle, (sbyte*)ansiString) == 0) ? 0 : 1);
-				if (num != 0)
+				if (Module1.Marker_RestoreTemplate(this.Handle, pers.Handle, ansiString) != mtCompletionCode.OK)
 				{
 					throw MTException.CreateException();
 				}
@@ -469,7 +465,7 @@ namespace MTInterfaceDotNet
 			long* ptr = this.allocPtr;
 			if (ptr != null)
 			{
-				Module1.ReleaseBuffer((void*)ptr);
+				Module1.ReleaseBuffer(ptr);
 			}
 		}
 		
@@ -543,7 +539,7 @@ namespace MTInterfaceDotNet
 			long* ptr = this.allocPtr;
 			if (ptr != null)
 			{
-				Module1.ReleaseBuffer((void*)ptr);
+				Module1.ReleaseBuffer(ptr);
 			}
 			this.allocPtr = null;
 		}
@@ -594,7 +590,7 @@ namespace MTInterfaceDotNet
 			long* ptr = this.allocPtr;
 			if (ptr != null)
 			{
-				Module1.ReleaseBuffer((void*)ptr);
+				Module1.ReleaseBuffer(ptr);
 			}
 		}
 		
@@ -642,7 +638,7 @@ namespace MTInterfaceDotNet
 			{
 				using (AnsiString ansiString = new AnsiString(Module1.MTLastErrorString()))
 				{
-					return (string)ansiString;
+					return ansiString;
 				}
 			}
 		}
@@ -652,7 +648,7 @@ namespace MTInterfaceDotNet
 			[param: MarshalAs(UnmanagedType.U1)]
 			set
 			{
-				if (Module1.MicronTrackerLogFileSet(value) != 0)
+				if (Module1.MicronTrackerLogFileSet(value) != mtCompletionCode.OK)
 				{
 					throw MTException.CreateException();
 				}
