@@ -42,8 +42,7 @@ namespace MTInterfaceDotNet
                 bool driverNameDisposed = false;
                 try
                 {
-                    Handle = MTModule.Camera_New(driverNameP, (int) serialNo);
-
+                    Handle = MTModule.Camera_New(driverNameP, serialNo);
                 }
                 finally
                 {
@@ -122,11 +121,7 @@ namespace MTInterfaceDotNet
             set
             {
                 // The native setter takes an int, so the bool is mapped to 1 or 0.
-                int valueV = 0;
-                if (!value)
-                    valueV = 0;
-                else
-                    valueV = 1;
+                int valueV = value ? 1 : 0;
                 if (MTModule.Camera_AutoExposureSet(Handle, valueV) != mtCompletionCode.OK)
                     throw MTException.CreateException();
             }
@@ -249,9 +244,7 @@ namespace MTInterfaceDotNet
             bool DirPathDisposed = false;
             try
             {
-                // Success is tested as zero instead of against mtCompletionCode.OK; any non-zero
-                // result throws.
-                if (MTModule.Camera_LoadCalibration(Handle, DirPathP) != 0)
+                if (MTModule.Camera_LoadCalibration(Handle, DirPathP) != mtCompletionCode.OK)
                     throw MTException.CreateException();
             }
             finally
@@ -281,7 +274,7 @@ namespace MTInterfaceDotNet
             bool filePathDisposed = false;
             try
             {
-                if (MTModule.Camera_LoadCalibrationFile(Handle, filePathP, IgnoreSerialNumMismatch) != 0)
+                if (MTModule.Camera_LoadCalibrationFile(Handle, filePathP, IgnoreSerialNumMismatch) != mtCompletionCode.OK)
                     throw MTException.CreateException();
             }
             finally
@@ -311,10 +304,10 @@ namespace MTInterfaceDotNet
         {
             AnsiString NewDateP = new AnsiString(NewDate);
             bool NewDateDisposed = false;
-            int retVal;
+            mtCompletionCode retVal;
             try
             {
-                retVal = (int)MTModule.Camera_UpdateCalibrationFile(
+                retVal = MTModule.Camera_UpdateCalibrationFile(
                     Handle,
                      LX,
                      LY,
@@ -332,7 +325,7 @@ namespace MTInterfaceDotNet
                 if (!NewDateDisposed)
                     NewDateP.Dispose();
             }
-            return (retVal == 0) ? true : false;
+            return retVal == mtCompletionCode.OK;
         }
         public bool UpdateCalibrationFile3
         (
@@ -353,10 +346,10 @@ namespace MTInterfaceDotNet
         {
             AnsiString NewDateP = new AnsiString(NewDate);
             bool NewDateDisposed = false;
-            int retVal;
+            mtCompletionCode retVal;
             try
             {
-                retVal = (int)MTModule.Camera_UpdateCalibrationFile3(
+                retVal = MTModule.Camera_UpdateCalibrationFile3(
                     Handle,
                      LX,
                      LY,
@@ -376,7 +369,7 @@ namespace MTInterfaceDotNet
                 if (!NewDateDisposed)
                     NewDateP.Dispose();
             }
-            return (retVal == 0) ? true : false;
+            return retVal == mtCompletionCode.OK;
         }
 
         public bool MiddleSensorEnabled         // set-only property
