@@ -24,7 +24,7 @@ internal sealed class AnsiString : IDisposable
     /// </summary>
     public unsafe AnsiString(sbyte* @string)
     {
-        this.ip = (IntPtr)((void*)@string);
+        this.ip = (IntPtr)@string;
         this.str = Marshal.PtrToStringAnsi(this.ip);
         this.shouldFree = false;
     }
@@ -66,7 +66,7 @@ internal sealed class AnsiString : IDisposable
 
     public static unsafe implicit operator sbyte*(AnsiString ansi)
     {
-        return (sbyte*)((void*)ansi.ip);
+        return (sbyte*)ansi.ip;
     }
 
     [SpecialName]

@@ -61,7 +61,7 @@ public abstract class HandleWrapper : IDisposable
 			{
 				Module1.Xform3D_Free(handle);
 			}
-			else if (!(type == typeof(Cloud)))
+			else if (type != typeof(Cloud))
 			{
 				throw new Exception("Unknown Object type");
 			}
@@ -99,8 +99,7 @@ public abstract class HandleWrapper : IDisposable
 	/// </summary>
 	public override int GetHashCode()
 	{
-		long obj = handle;
-		return obj.GetHashCode();
+		return handle.GetHashCode();
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
@@ -120,7 +119,7 @@ public abstract class HandleWrapper : IDisposable
 	[return: MarshalAs(UnmanagedType.U1)]
 	public static bool operator !=(HandleWrapper value1, HandleWrapper value2)
 	{
-		return value1 == value2 == false;
+		return !(value1 == value2);
 	}
 
 	internal long Handle

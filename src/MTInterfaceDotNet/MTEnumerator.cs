@@ -42,12 +42,11 @@ namespace MTInterfaceDotNet
         [return: MarshalAs(UnmanagedType.U1)]
         public virtual bool MoveNext()
         {
-            int num = this.index;
             // The index stops at Count. With count 2, MoveNext returns true, true, then false, and
             // keeps returning false. With count 0 the first call returns false.
-            if (num < this.Count)
+            if (this.index < this.Count)
             {
-                this.index = num + 1;
+                this.index++;
             }
             return this.index < this.Count;
         }
