@@ -3,7 +3,7 @@ using System.Security;
 using System.Runtime.CompilerServices;
 using System.Runtime.ConstrainedExecution;
 using System.Runtime.InteropServices;
-using b;
+using CrtImplementationDetails;
 
 /// <summary>
 /// Holds the application's shared state flags and the native entry points of the tracking kit.

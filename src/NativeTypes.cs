@@ -44,7 +44,8 @@ namespace std
     internal struct exception { }
 }
 
-namespace b
+// The C++ runtime's start-up state of the module, as Module1's state fields hold it.
+namespace CrtImplementationDetails
 {
     internal class Progress
     {
