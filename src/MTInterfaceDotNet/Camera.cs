@@ -39,15 +39,13 @@ namespace MTInterfaceDotNet
                 // The driver name buffer is freed right after the native call, before the handle
                 // check, since the call does not need it afterwards.
                 AnsiString driverNameP = new AnsiString(driverName);
-                bool driverNameDisposed = false;
                 try
                 {
                     Handle = MTModule.Camera_New(driverNameP, serialNo);
                 }
                 finally
                 {
-                    if (!driverNameDisposed)
-                        driverNameP.Dispose();
+                    driverNameP.Dispose();
                 }
                 if (Handle == 0)
                     throw MTException.CreateException();
@@ -241,7 +239,6 @@ namespace MTInterfaceDotNet
         public void LoadCalibration(string DirPath)
         {
             AnsiString DirPathP = new AnsiString(DirPath);
-            bool DirPathDisposed = false;
             try
             {
                 if (MTModule.Camera_LoadCalibration(Handle, DirPathP) != mtCompletionCode.OK)
@@ -249,8 +246,7 @@ namespace MTInterfaceDotNet
             }
             finally
             {
-                if (!DirPathDisposed)
-                    DirPathP.Dispose();
+                DirPathP.Dispose();
             }
         }
 
@@ -271,7 +267,6 @@ namespace MTInterfaceDotNet
         public void LoadCalibrationFile(string filePath, bool IgnoreSerialNumMismatch)
         {
             AnsiString filePathP = new AnsiString(filePath);
-            bool filePathDisposed = false;
             try
             {
                 if (MTModule.Camera_LoadCalibrationFile(Handle, filePathP, IgnoreSerialNumMismatch) != mtCompletionCode.OK)
@@ -279,8 +274,7 @@ namespace MTInterfaceDotNet
             }
             finally
             {
-                if (!filePathDisposed)
-                    filePathP.Dispose();
+                filePathP.Dispose();
             }
         }
 
@@ -303,7 +297,6 @@ namespace MTInterfaceDotNet
         )
         {
             AnsiString NewDateP = new AnsiString(NewDate);
-            bool NewDateDisposed = false;
             mtCompletionCode retVal;
             try
             {
@@ -322,8 +315,7 @@ namespace MTInterfaceDotNet
             }
             finally
             {
-                if (!NewDateDisposed)
-                    NewDateP.Dispose();
+                NewDateP.Dispose();
             }
             return retVal == mtCompletionCode.OK;
         }
@@ -345,7 +337,6 @@ namespace MTInterfaceDotNet
         )
         {
             AnsiString NewDateP = new AnsiString(NewDate);
-            bool NewDateDisposed = false;
             mtCompletionCode retVal;
             try
             {
@@ -366,8 +357,7 @@ namespace MTInterfaceDotNet
             }
             finally
             {
-                if (!NewDateDisposed)
-                    NewDateP.Dispose();
+                NewDateP.Dispose();
             }
             return retVal == mtCompletionCode.OK;
         }
@@ -443,7 +433,6 @@ namespace MTInterfaceDotNet
                 // The native code string is wrapped in an AnsiString and copied to a managed
                 // string before the buffer is freed.
                 AnsiString hazardP = new AnsiString(MTModule.MTHazardCodeString(MTModule.Camera_LastFrameThermalHazard(Handle)));
-                bool hazardDisposed = false;
                 string hazardStr;
                 try
                 {
@@ -451,8 +440,7 @@ namespace MTInterfaceDotNet
                 }
                 finally
                 {
-                    if (!hazardDisposed)
-                        hazardP.Dispose();
+                    hazardP.Dispose();
                 }
                 return hazardStr;
             }

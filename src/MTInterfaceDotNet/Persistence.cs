@@ -60,12 +60,10 @@ namespace MTInterfaceDotNet
                 // The string is marshalled into a native ANSI buffer that must be freed on every
                 // path, hence the finally.
                 AnsiString valueP = new AnsiString(value);
-                bool ok = false;
                 try
                 {
                     if (MTModule.Persistence_PathSet(Handle, valueP) != mtCompletionCode.OK)
                         throw MTException.CreateException();
-                    ok = true;
                 }
                 finally
                 {
@@ -79,12 +77,10 @@ namespace MTInterfaceDotNet
             set
             {
                 AnsiString valueP = new AnsiString(value);
-                bool ok = false;
                 try
                 {
                     if (MTModule.Persistence_SectionSet(Handle, valueP) != mtCompletionCode.OK)
                         throw MTException.CreateException();
-                    ok = true;
                 }
                 finally
                 {
@@ -99,22 +95,16 @@ namespace MTInterfaceDotNet
         public void SaveString(string name, string value)
         {
             AnsiString nameP = new AnsiString(name);
-            bool nameDisposed = false;
             AnsiString valueP = new AnsiString(value);
-            bool valueDisposed = false;
-            bool ok = false;
             try
             {
                 if (MTModule.Persistence_SaveString(Handle, nameP, valueP) != mtCompletionCode.OK)
                     throw MTException.CreateException();
-                ok = true;
             }
             finally
             {
-                if (!nameDisposed)
-                    nameP.Dispose();
-                if (!valueDisposed)
-                    valueP.Dispose();
+                nameP.Dispose();
+                valueP.Dispose();
             }
         }
 
@@ -125,9 +115,7 @@ namespace MTInterfaceDotNet
         public void SaveBool(string name, bool value)
         {
             AnsiString nameP = new AnsiString(name);
-            bool nameDisposed = false;
             AnsiString valueP = new AnsiString(value.ToString());
-            bool valueDisposed = false;
             try
             {
                 if (MTModule.Persistence_SaveString(Handle, nameP, valueP) != mtCompletionCode.OK)
@@ -135,10 +123,8 @@ namespace MTInterfaceDotNet
             }
             finally
             {
-                if (!nameDisposed)
-                    nameP.Dispose();
-                if (!valueDisposed)
-                    valueP.Dispose();
+                nameP.Dispose();
+                valueP.Dispose();
             }
         }
 
@@ -148,36 +134,28 @@ namespace MTInterfaceDotNet
         public void SaveDouble(string name, double value)
         {
             AnsiString nameP = new AnsiString(name);
-            bool nameDisposed = false;
-            bool ok = false;
             try
             {
                 if (MTModule.Persistence_SaveDouble(Handle, nameP, value) != mtCompletionCode.OK)
                     throw MTException.CreateException();
-                ok = true;
             }
             finally
             {
-                if (!nameDisposed)
-                    nameP.Dispose();
+                nameP.Dispose();
             }
         }
 
         public void SaveInt(string name, int value)
         {
             AnsiString nameP = new AnsiString(name);
-            bool nameDisposed = false;
-            bool ok = false;
             try
             {
                 if (MTModule.Persistence_SaveInt(Handle, nameP, value) != mtCompletionCode.OK)
                     throw MTException.CreateException();
-                ok = true;
             }
             finally
             {
-                if (!nameDisposed)
-                    nameP.Dispose();
+                nameP.Dispose();
             }
         }
     }

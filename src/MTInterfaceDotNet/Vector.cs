@@ -94,36 +94,28 @@ namespace MTInterfaceDotNet
         public void Store(Persistence persistence, string sectionName)
         {
             AnsiString sectionNameP = new AnsiString(sectionName);
-            bool sectionNameDisposed = false;
-            bool ok = false;
             try
             {
                 if (MTModule.Vector_Store(Handle, persistence.Handle, sectionNameP) != mtCompletionCode.OK)
                     throw MTException.CreateException();
-                ok = true;
             }
             finally
             {
-                if (!sectionNameDisposed)
-                    sectionNameP.Dispose();
+                sectionNameP.Dispose();
             }
         }
 
         public void Restore(Persistence persistence, string sectionName)
         {
             AnsiString sectionNameP = new AnsiString(sectionName);
-            bool sectionNameDisposed = false;
-            bool ok = false;
             try
             {
                 if (MTModule.Vector_Restore(Handle, persistence.Handle, sectionNameP) != mtCompletionCode.OK)
                     throw MTException.CreateException();
-                ok = true;
             }
             finally
             {
-                if (!sectionNameDisposed)
-                    sectionNameP.Dispose();
+                sectionNameP.Dispose();
             }
         }
 

@@ -171,36 +171,28 @@ namespace MTInterfaceDotNet
         public void Store(Persistence persistence, string sectionName)
         {
             AnsiString sectionNameP = new AnsiString(sectionName);
-            bool sectionNameDisposed = false;
-            bool ok = false;
             try
             {
                 if (MTModule.Xform3D_Store(Handle, persistence.Handle, sectionNameP) != mtCompletionCode.OK)
                     throw MTException.CreateException();
-                ok = true;
             }
             finally
             {
-                if (!sectionNameDisposed)
-                    sectionNameP.Dispose();
+                sectionNameP.Dispose();
             }
         }
 
         public void Restore(Persistence persistence, string sectionName)
         {
             AnsiString sectionNameP = new AnsiString(sectionName);
-            bool sectionNameDisposed = false;
-            bool ok = false;
             try
             {
                 if (MTModule.Xform3D_Restore(Handle, persistence.Handle, sectionNameP) != mtCompletionCode.OK)
                     throw MTException.CreateException();
-                ok = true;
             }
             finally
             {
-                if (!sectionNameDisposed)
-                    sectionNameP.Dispose();
+                sectionNameP.Dispose();
             }
         }
 
